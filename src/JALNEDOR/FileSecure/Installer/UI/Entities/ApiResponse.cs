@@ -1,0 +1,10 @@
+namespace JALNEDOR.FileSecure.Installer.UI.Entities
+{
+    public class ApiResponse
+    {
+        public string EncryptionKey { get; set; }
+        public string Username { get; set; }
+        public string Password { get; set; }
+        public string CompanyId { get; set; }
+    }
+}
