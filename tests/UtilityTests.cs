@@ -47,7 +47,7 @@ namespace Installer.UI.Tests
             {
                 listener.Prefixes.Add(url);
                 listener.Start();
-                Task server = Task.Run(() =>
+                Task.Run(() =>
                 {
                     HttpListenerContext context = listener.GetContext();
                     byte[] json = Encoding.UTF8.GetBytes("{\"EncryptionKey\":\"k\",\"CompanyId\":\"7\"}");
