@@ -13,11 +13,10 @@ namespace Installer.UI.Tests
     public class UtilityTests
     {
         [Fact]
-        public void GetApplicationDirectoryReturnsCurrentDirectory()
+        public void GetApplicationDirectoryIgnoresWorkingDirectory()
         {
-            string folder = Directory.CreateTempSubdirectory().FullName;
-            Directory.SetCurrentDirectory(folder);
-            Assert.Equal(folder, Utility.GetApplicationDirectory());
+            Directory.SetCurrentDirectory(Directory.CreateTempSubdirectory().FullName);
+            Assert.Equal(Path.GetDirectoryName(typeof(UtilityTests).Assembly.Location), Utility.GetApplicationDirectory());
         }
 
         [Fact]

@@ -3,6 +3,7 @@ namespace IWshRuntimeLibrary
     [System.Runtime.InteropServices.ComImport]
     [System.Reflection.DefaultMember("FullName")]
     [System.Runtime.InteropServices.Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface IWshShortcut
     {
         [System.Runtime.InteropServices.DispId(0)]

@@ -12,7 +12,7 @@ namespace JALNEDOR.FileSecure.Installer.UI.Constants
     {
         public static string GetApplicationDirectory()
         {
-            return Directory.GetCurrentDirectory();
+            return Path.TrimEndingDirectorySeparator(AppContext.BaseDirectory);
         }
 
         public static string GetProgramFilesFolder()
